@@ -61,7 +61,7 @@ namespace 新三國修改器 {
 			else c.Text = ((TextBox)c).ReadOnly ? ItemMenu.MenuItems[value].Text : value.ToString();
 		}
 
-		void Show((Control Control, int Offset, int Size)[] table, int at) {
+		void ShowRecord((Control Control, int Offset, int Size)[] table, int at) {
 			foreach (var field in table) Set(field.Control, Read(at + field.Offset, field.Size));
 		}
 
@@ -133,8 +133,8 @@ namespace 新三國修改器 {
 
 		void List_SelectedIndexChanged(object sender, EventArgs e) {
 			int general = AllGeneralList.SelectedIndex, city = AllBuildingList.SelectedIndex;
-			if (sender == AllGeneralList && general >= 0) Show(generalTable, generalAt = generalRecords[general]);
-			if (sender == AllBuildingList && city >= 0) Show(cityTable, cityAt = cityRecords[city]);
+			if (sender == AllGeneralList && general >= 0) ShowRecord(generalTable, generalAt = generalRecords[general]);
+			if (sender == AllBuildingList && city >= 0) ShowRecord(cityTable, cityAt = cityRecords[city]);
 		}
 
 		void Value_Validating(object sender, CancelEventArgs e) {
