@@ -67,7 +67,7 @@ namespace 新三國修改器 {
 			TabPage[] pages = { ArmPage, ArrayPage, SkillPage1, SkillPage2, ConstitutePage, CounselorPage, SuperbFeatPage };
 			foreach (TabPage page in pages) page.SuspendLayout();
 			// The layout keeps its own sizes whatever the default font is: a scaled button under Mono drops its text.
-			this.AutoScale = false;
+			this.AutoScaleMode = AutoScaleMode.None;
 			this.SuspendLayout();
 			//
 			// top row and the new general
