@@ -41,8 +41,10 @@ namespace 新三國修改器 {
 			c.TabIndex = this.tabIndex++;
 			c.Tag = tag;
 			c.Enabled = tag == null;
-			if (c is Label label) label.TextAlign = ContentAlignment.MiddleRight;
-			c.Padding = new Padding(0, 0, 3, 0);
+			if (c is Label label) {
+				label.TextAlign = ContentAlignment.MiddleRight;
+				label.Padding = new Padding(0, 0, 3, 0); // Mono draws right-aligned text a little past the edge
+			}
 			return c;
 		}
 

@@ -50,7 +50,7 @@ namespace 新三國修改器 {
 			if (c is NumericUpDown) return (int)((NumericUpDown)c).Value;
 			if (c is CheckedListBox) return ((CheckedListBox)c).CheckedIndices.Cast<int>().Aggregate(0, (mask, i) => mask | 1 << i);
 			if (c is ComboBox) return ((ComboBox)c).SelectedIndex;
-			return ((TextBox)c).ReadOnly ? ItemMenu.MenuItems.Cast<MenuItem>().ToList().FindIndex(item => item.Text == c.Text) : int.Parse(c.Text);
+			return ((TextBox)c).ReadOnly ? ItemMenu.MenuItems.Cast<MenuItem>().First(item => item.Text == c.Text).Index : int.Parse(c.Text);
 		}
 
 		void Set(Control c, int value) {
@@ -187,7 +187,7 @@ namespace 新三國修改器 {
 		}
 
 		void ArmLevel_Click(object sender, EventArgs e) {
-			foreach (NumericUpDown level in new[] { BowValue, FanValue, SpearValue, KnifeValue, SwordValue }) {
+			foreach (NumericUpDown level in ArmPage.Controls.OfType<NumericUpDown>()) {
 				level.Value = 10;
 				Store(level);
 			}

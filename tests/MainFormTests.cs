@@ -12,6 +12,8 @@ namespace 新三國修改器.Tests {
 		static readonly Encoding Big5 = Encoding.GetEncoding(950);
 		readonly string path = Path.GetTempFileName();
 		readonly MainForm form = new MainForm();
+		readonly Timer closer = new Timer { Interval = 200 };
+		int shown;
 
 		// A save with generals 劉備 (record 0) and 關羽 (record 2), cities 成都 (0) and 許昌 (2).
 		public MainFormTests() {
@@ -22,10 +24,19 @@ namespace 新三國修改器.Tests {
 			save[144 + 24] = 97;
 			save[21600 + 20] = 100;
 			File.WriteAllBytes(path, save);
+			// A MessageBox would block the test: the closer closes each one while it is shown.
+			closer.Tick += (sender, e) => {
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) {
+					shown++;
+					box.Close();
+				}
+			};
+			closer.Start();
 			form.Show();
 		}
 
 		public void Dispose() {
+			closer.Dispose();
 			form.Dispose();
 			File.Delete(path);
 		}
@@ -48,20 +59,19 @@ namespace 新三國修改器.Tests {
 			return File.ReadAllBytes(path);
 		}
 
-		// Runs the action, closing each MessageBox that it shows; returns how many it showed.
-		int MessageBoxes(Action action) {
-			int shown = 0;
-			using (var timer = new Timer { Interval = 200 }) {
-				timer.Tick += (sender, e) => {
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) {
-						shown++;
-						box.Close();
-					}
-				};
-				timer.Start();
-				action();
+		// Selects another general and city and back, so that what shows is what the job stored.
+		void Reselect() {
+			foreach (var list in new[] { Get<ComboBox>("AllGeneralList"), Get<ComboBox>("AllBuildingList") }) {
+				list.SelectedIndex = 1;
+				list.SelectedIndex = 0;
 			}
-			return shown;
+		}
+
+		// Runs the action; returns how many MessageBoxes it showed, which the closer has closed.
+		int MessageBoxes(Action action) {
+			int before = shown;
+			action();
+			return shown - before;
 		}
 
 		// Chooses a menu item while the context menu that the action opens is shown, then hides the menu,
@@ -129,13 +139,11 @@ namespace 新三國修改器.Tests {
 		[Fact]
 		public void ValidatingStoresTheValueAndRefusesABadHp() {
 			Open();
-			var generals = Get<ComboBox>("AllGeneralList");
 			Get<NumericUpDown>("IntelligenceValue").Value = 321;
 			Assert.True(form.ValidateChildren());
 			Get<TextBox>("pHP").Text = "65536";
 			Assert.Equal(1, MessageBoxes(() => form.ValidateChildren()));
-			generals.SelectedIndex = 1;
-			generals.SelectedIndex = 0;
+			Reselect();
 			Assert.Equal(321, Get<NumericUpDown>("IntelligenceValue").Value);
 			Assert.Equal("0", Get<TextBox>("pHP").Text);
 		}
@@ -158,8 +166,7 @@ namespace 新三國修改器.Tests {
 			var defense = Get<NumericUpDown>("DefenseValue");
 			var menu = defense.ContextMenu;
 			Choose(menu, 0, () => menu.Show(defense.Controls.OfType<TextBox>().First(), Point.Empty));
-			Get<ComboBox>("AllBuildingList").SelectedIndex = 1;
-			Get<ComboBox>("AllBuildingList").SelectedIndex = 0;
+			Reselect();
 			Assert.Equal(999, defense.Value);
 		}
 
@@ -179,6 +186,7 @@ namespace 新三國修改器.Tests {
 		public void AllSkillChecksBothSkillPages() {
 			Open();
 			Click("AllSkill");
+			Reselect();
 			byte[] save = Saved();
 			Assert.Equal(uint.MaxValue, BitConverter.ToUInt32(save, 52));
 			Assert.Equal(uint.MaxValue, BitConverter.ToUInt32(save, 56));
@@ -189,6 +197,7 @@ namespace 新三國修改器.Tests {
 		public void ArmLevelRaisesTheFiveLevelsToTen() {
 			Open();
 			Click("ArmLevel");
+			Reselect();
 			Assert.Equal(new byte[] { 0, 10, 10, 10, 10, 10, 0 }, Saved().Skip(16).Take(7));
 		}
 
@@ -198,6 +207,7 @@ namespace 新三國修改器.Tests {
 			var button = Get<Button>("Item2Change");
 			var menu = (ContextMenu)typeof(MainForm).GetField("ItemMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 			Choose(menu, 5, button.PerformClick);
+			Reselect();
 			Assert.Equal("道具5", Get<TextBox>("Item2").Text);
 			Assert.Equal(new byte[] { 0, 5, 0 }, Saved().Skip(14).Take(3));
 		}
@@ -219,6 +229,17 @@ namespace 新三國修改器.Tests {
 			Get<TextBox>("NewName").Text = "";
 			Assert.Equal(1, MessageBoxes(() => Click("NewChange")));
 			Assert.Equal(3, generals.Items.Count);
+		}
+
+		[Fact]
+		public void NewGeneralNeedsAnEmptyRecord() {
+			byte[] save = File.ReadAllBytes(path);
+			for (int at = 0; at < 21600; at += 72) save[at] = (byte)'A';
+			File.WriteAllBytes(path, save);
+			Open();
+			Get<TextBox>("NewName").Text = "張飛";
+			Assert.Equal(1, MessageBoxes(() => Click("NewChange")));
+			Assert.Equal(300, Get<ComboBox>("AllGeneralList").Items.Count);
 		}
 
 		[Fact]
