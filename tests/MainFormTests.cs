@@ -49,8 +49,8 @@ namespace 新三國修改器.Tests {
 			Get<Button>(name).PerformClick();
 		}
 
-		void Open() {
-			Get<TextBox>("SavePathTextBox").Text = path;
+		void Open(string file = null) {
+			Get<TextBox>("SavePathTextBox").Text = file ?? path;
 			form.Menu.MenuItems[0].MenuItems[0].PerformClick();
 		}
 
@@ -107,10 +107,9 @@ namespace 新三國修改器.Tests {
 
 		[Fact]
 		public void OpenRefusesAMissingOrShortFile() {
-			Get<TextBox>("SavePathTextBox").Text = path + ".missing";
-			Assert.Equal(1, MessageBoxes(() => form.Menu.MenuItems[0].MenuItems[0].PerformClick()));
+			Assert.Equal(1, MessageBoxes(() => Open(path + ".missing")));
 			File.WriteAllBytes(path, new byte[23519]);
-			Assert.Equal(1, MessageBoxes(Open));
+			Assert.Equal(1, MessageBoxes(() => Open()));
 			Assert.Empty(Get<ComboBox>("AllGeneralList").Items);
 			Assert.True(AllTaggedEnabled(form, false));
 		}
