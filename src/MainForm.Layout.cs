@@ -174,7 +174,7 @@ namespace 新三國修改器 {
 			foreach (var field in generalTable)
 				if (field.Control != GArmNumberValue && field.Control != ExpValue)
 					field.Control.Validating += new CancelEventHandler(this.Value_Validating);
-			InitializeComponentPart6();
+			FinishInitializeComponent();
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace 新三國修改器 {
 		
 
 		#region Form Code
-		void InitializeComponentPart6() {
+		void FinishInitializeComponent() {
 			//
 			// label6
 			//
