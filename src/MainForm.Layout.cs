@@ -60,10 +60,10 @@ namespace 新三國修改器 {
 				if (typeof(Component).IsAssignableFrom(f.FieldType)) {
 					object c = Activator.CreateInstance(f.FieldType);
 					f.SetValue(this, c);
-					if (c is Control) ((Control)c).Name = f.Name;
-					if (c is ISupportInitialize) ((ISupportInitialize)c).BeginInit();
+					if (c is Control control) control.Name = f.Name;
+					if (c is ISupportInitialize initialize) initialize.BeginInit();
 					// Under Mono the edit box of a NumericUpDown lies under its spin buttons, which hide right-aligned digits.
-					if (c is NumericUpDown) ((Control)c).Controls.OfType<TextBox>().First().BringToFront();
+					if (c is NumericUpDown number) number.Controls.OfType<TextBox>().First().BringToFront();
 				}
 			this.TypeChange.SuspendLayout();
 			TabPage[] pages = { ArmPage, ArrayPage, SkillPage1, SkillPage2, ConstitutePage, CounselorPage, SuperbFeatPage };

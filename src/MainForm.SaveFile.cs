@@ -47,17 +47,17 @@ namespace 新三國修改器 {
 		}
 
 		int Get(Control c) {
-			if (c is NumericUpDown) return (int)((NumericUpDown)c).Value;
-			if (c is CheckedListBox) return ((CheckedListBox)c).CheckedIndices.Cast<int>().Aggregate(0, (mask, i) => mask | 1 << i);
-			if (c is ComboBox) return ((ComboBox)c).SelectedIndex;
+			if (c is NumericUpDown number) return (int)number.Value;
+			if (c is CheckedListBox list) return list.CheckedIndices.Cast<int>().Aggregate(0, (mask, i) => mask | 1 << i);
+			if (c is ComboBox box) return box.SelectedIndex;
 			return ((TextBox)c).ReadOnly ? ItemMenu.MenuItems.Cast<MenuItem>().First(item => item.Text == c.Text).Index : int.Parse(c.Text);
 		}
 
 		void Set(Control c, int value) {
-			if (c is NumericUpDown) ((NumericUpDown)c).Value = value;
-			else if (c is CheckedListBox)
-				for (int i = 0; i < 32; i++) ((CheckedListBox)c).SetItemChecked(i, (value >> i & 1) != 0);
-			else if (c is ComboBox) ((ComboBox)c).SelectedIndex = value;
+			if (c is NumericUpDown number) number.Value = value;
+			else if (c is CheckedListBox list)
+				for (int i = 0; i < 32; i++) list.SetItemChecked(i, (value >> i & 1) != 0);
+			else if (c is ComboBox box) box.SelectedIndex = value;
 			else c.Text = ((TextBox)c).ReadOnly ? ItemMenu.MenuItems[value].Text : value.ToString();
 		}
 
@@ -138,9 +138,7 @@ namespace 新三國修改器 {
 		}
 
 		void Value_Validating(object sender, CancelEventArgs e) {
-			var box = sender as TextBox;
-			int value;
-			if (box != null && !box.ReadOnly && !(int.TryParse(box.Text, out value) && value >= 0 && value <= 65535)) {
+			if (sender is TextBox box && !box.ReadOnly && !(int.TryParse(box.Text, out int value) && value >= 0 && value <= 65535)) {
 				MessageBox.Show("請輸入 0 到 65535 的數字。");
 				e.Cancel = true;
 				return;
