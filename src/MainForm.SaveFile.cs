@@ -138,7 +138,7 @@ namespace 新三國修改器 {
 		}
 
 		void Value_Validating(object sender, CancelEventArgs e) {
-			if (sender is TextBox box && !box.ReadOnly && !(int.TryParse(box.Text, out int value) && value >= 0 && value <= 65535)) {
+			if (sender is TextBox box && !box.ReadOnly && !(int.TryParse(box.Text, out int value) && value >= 0 && value <= ushort.MaxValue)) {
 				MessageBox.Show("請輸入 0 到 65535 的數字。");
 				e.Cancel = true;
 				return;
